@@ -14,6 +14,7 @@ namespace FeaturesBLL.Public
          /// 检查网络是否看能打开
          /// </summary>
          /// <returns>true代表网络正常，false代表网络有问题</returns>
+         /// <remarks>Ping 的地址取调用程序 appSettings 的 PingAddress，没有时用默认地址</remarks>
         public bool Network() 
         {
             try
@@ -28,7 +29,7 @@ namespace FeaturesBLL.Public
                     string lvarPingData = string.Empty;
                     byte[] lvarBuffer = Encoding.ASCII.GetBytes(lvarPingData);
                     int lvarTimeout = 1200;
-                    PingReply lvarReply = lvarPingSev.Send(IPAddress.Parse("123.125.114.144"), lvarTimeout, lvarBuffer, lvarPingOptions);
+                    PingReply lvarReply = lvarPingSev.Send(IPAddress.Parse(System.Configuration.ConfigurationManager.AppSettings["PingAddress"] ?? "123.125.114.144"), lvarTimeout, lvarBuffer, lvarPingOptions);
                     if (lvarReply.Status == IPStatus.Success)
                     {
                         return true;

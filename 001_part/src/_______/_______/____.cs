@@ -17,6 +17,7 @@ using System.Text.RegularExpressions;
 using FeaturesBLL.XML;
 using FeaturesBLL.Find;
 using System.Drawing.Text;
+using SourceStation = 开心小说阅读器.DAL.SourceStation;
 
 namespace 开心小说阅读器
 {
@@ -395,7 +396,7 @@ namespace 开心小说阅读器
         /// </summary>
         /// <param name="value"></param>
         /// <returns></returns>
-        private static string EscapeSql(string value)
+        internal static string EscapeSql(string value)
         {
             return value == null ? null : value.Replace("'", "''");
         }
@@ -423,14 +424,14 @@ namespace 开心小说阅读器
                     for (int i = 0; i < lv_shujia.Items.Count; i++)
                     {
                         ListViewItem item = lv_shujia.Items[i];
-                        int count = Convert.ToInt32(db.ExecuteScalar("select txt_count from Book where title='" + EscapeSql(Title(item.SubItems[1].ToString())) + "' ", "txt_count"));
-                        string catalog = db.ExecuteScalar("select catalog from Book where title='" + EscapeSql(Title(item.SubItems[1].ToString())) + "' ", "catalog").ToString();
+                        int count = Convert.ToInt32(db.ExecuteScalar("select txt_count from Book where title='" + EscapeSql(item.SubItems[1].Text) + "' ", "txt_count"));
+                        string catalog = db.ExecuteScalar("select catalog from Book where title='" + EscapeSql(item.SubItems[1].Text) + "' ", "catalog").ToString();
                         SourceStation.NovelSource mulu = new SourceStation.NovelSource(catalog);
                         if (count != mulu.Count)
                         {
                             db.ExecuteNonQuery("update Book set txt_count='" +
                                      mulu.Count.ToString() + "' ,txt_time='" + EscapeSql(mulu.Time) + "' where title='" +
-                                     EscapeSql(Title(item.SubItems[1].ToString())) + "'");
+                                     EscapeSql(item.SubItems[1].Text) + "'");
                         }
                     }
                     Bookshelf();
@@ -602,7 +603,7 @@ namespace 开心小说阅读器
         /// <summary>
         /// 书架数据库路径
         /// </summary>
-        private static string path_DB = AppDomain.CurrentDomain.BaseDirectory + "book\\bookshelf.db";
+        internal static string path_DB = AppDomain.CurrentDomain.BaseDirectory + "book\\bookshelf.db";
 
         /// <summary>
         /// 字典存储

@@ -113,6 +113,7 @@ namespace 开心小说阅读器
             this.shu_changye.Name = "shu_changye";
             this.shu_changye.Size = new System.Drawing.Size(124, 22);
             this.shu_changye.Text = "上一页";
+            this.shu_changye.Click += new System.EventHandler(this.shu_changye_Click);
             // 
             // shu_xiaye
             // 
@@ -131,6 +132,7 @@ namespace 开心小说阅读器
             this.shu_tuichu.Name = "shu_tuichu";
             this.shu_tuichu.Size = new System.Drawing.Size(124, 22);
             this.shu_tuichu.Text = "即刻退出";
+            this.shu_tuichu.Click += new System.EventHandler(this.shu_tuichu_Click);
             // 
             // lvw_mulu
             // 

@@ -138,6 +138,15 @@ namespace 开心小说阅读器
         {
             M_Text(true);
         }
+        private void shu_changye_Click(object sender, EventArgs e)
+        {
+            M_Text(false);
+        }
+        //即刻退出
+        private void shu_tuichu_Click(object sender, EventArgs e)
+        {
+            Application.Exit();
+        }
         //开始阅读
         private void shu_chakan_Click(object sender, EventArgs e)
         {

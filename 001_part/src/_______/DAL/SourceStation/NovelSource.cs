@@ -17,7 +17,7 @@ namespace 开心小说阅读器.DAL.SourceStation
         /// <param name="Url"></param>
         public NovelSource(string Url)
         {
-            if (Url.Contains("www.biqudu.com")) { YuanZhan = "笔趣阁"; }
+            if (Url.Contains("www.xxbiquge.com")) { YuanZhan = "笔趣阁"; }
             else if (Url.Contains("www.zhuishu.tw")) { YuanZhan = "追书网"; }
             else if (Url.Contains("www.23us.cc")) { YuanZhan = "顶点小说"; }
             TURL = Url;
@@ -43,8 +43,8 @@ namespace 开心小说阅读器.DAL.SourceStation
             get
             {
                 if (YuanZhan == "顶点小说") { yuan_23us zw = new yuan_23us(TURL); return zw.Title; }
-                else if (YuanZhan == "笔趣阁") { yuan_biqudu zw = new yuan_biqudu(TURL); return zw.Title; }
-                else if (YuanZhan == "追书网") { yuan_zhuishu zw = new yuan_zhuishu(TURL); return zw.Title; }
+                else if (YuanZhan == "笔趣阁") { yuan_xxbiquge zw = new yuan_xxbiquge(TURL); return zw.Title; }
+                else if (YuanZhan == "追书网") { yuan_clewx zw = new yuan_clewx(TURL); return zw.Title; }
                 return null;
             }
         }
@@ -58,8 +58,8 @@ namespace 开心小说阅读器.DAL.SourceStation
             get
             {
                 if (YuanZhan == "顶点小说") { yuan_23us zw = new yuan_23us(TURL); return zw.Catalog; }
-                else if (YuanZhan == "笔趣阁") { yuan_biqudu zw = new yuan_biqudu(TURL); return zw.Catalog; }
-                else if (YuanZhan == "追书网") { yuan_zhuishu zw = new yuan_zhuishu(TURL); return zw.Catalog; }
+                else if (YuanZhan == "笔趣阁") { yuan_xxbiquge zw = new yuan_xxbiquge(TURL); return zw.Catalog; }
+                else if (YuanZhan == "追书网") { yuan_clewx zw = new yuan_clewx(TURL); return zw.Catalog; }
                 return null;
             }
         }
@@ -74,8 +74,8 @@ namespace 开心小说阅读器.DAL.SourceStation
             get
             {
                 if (YuanZhan == "顶点小说") { yuan_23us zw = new yuan_23us(TURL); return zw.Details; }
-                else if (YuanZhan == "笔趣阁") { yuan_biqudu zw = new yuan_biqudu(TURL); return zw.Details; }
-                else if (YuanZhan == "追书网") { yuan_zhuishu zw = new yuan_zhuishu(TURL); return zw.Details; }
+                else if (YuanZhan == "笔趣阁") { yuan_xxbiquge zw = new yuan_xxbiquge(TURL); return zw.Details; }
+                else if (YuanZhan == "追书网") { yuan_clewx zw = new yuan_clewx(TURL); return zw.Details; }
                 return null;
             }
         }
@@ -89,8 +89,8 @@ namespace 开心小说阅读器.DAL.SourceStation
             get
             {
                 if (YuanZhan == "顶点小说") { yuan_23us zw = new yuan_23us(TURL); return zw.Cover; }
-                else if (YuanZhan == "笔趣阁") { yuan_biqudu zw = new yuan_biqudu(TURL); return zw.Cover; }
-                else if (YuanZhan == "追书网") { yuan_zhuishu zw = new yuan_zhuishu(TURL); return zw.Cover; }
+                else if (YuanZhan == "笔趣阁") { yuan_xxbiquge zw = new yuan_xxbiquge(TURL); return zw.Cover; }
+                else if (YuanZhan == "追书网") { yuan_clewx zw = new yuan_clewx(TURL); return zw.Cover; }
                 return null;
             }
         }
@@ -102,8 +102,8 @@ namespace 开心小说阅读器.DAL.SourceStation
         public string Content(string URL)
         {
             if (YuanZhan == "顶点小说") { yuan_23us zw = new yuan_23us(TURL); return zw.Content(URL); }
-            else if (YuanZhan == "笔趣阁") { yuan_biqudu zw = new yuan_biqudu(TURL); return zw.Content(URL); }
-            else if (YuanZhan == "追书网") { yuan_zhuishu zw = new yuan_zhuishu(TURL); return zw.Content(URL); }
+            else if (YuanZhan == "笔趣阁") { yuan_xxbiquge zw = new yuan_xxbiquge(TURL); return zw.Content(URL); }
+            else if (YuanZhan == "追书网") { yuan_clewx zw = new yuan_clewx(TURL); return zw.Content(URL); }
             return null;
         }
 
@@ -116,8 +116,8 @@ namespace 开心小说阅读器.DAL.SourceStation
             get
             {
                 if (YuanZhan == "顶点小说") { yuan_23us zw = new yuan_23us(TURL); return zw.Time; }
-                else if (YuanZhan == "笔趣阁") { yuan_biqudu zw = new yuan_biqudu(TURL); return zw.Time; }
-                else if (YuanZhan == "追书网") { yuan_zhuishu zw = new yuan_zhuishu(TURL); return zw.Time; }
+                else if (YuanZhan == "笔趣阁") { yuan_xxbiquge zw = new yuan_xxbiquge(TURL); return zw.Time; }
+                else if (YuanZhan == "追书网") { yuan_clewx zw = new yuan_clewx(TURL); return zw.Time; }
                 return null;
             }
         }
@@ -131,8 +131,8 @@ namespace 开心小说阅读器.DAL.SourceStation
         public static Dictionary<int, string> Search(string YuanZhan, string name)
         {
             if (YuanZhan == "顶点小说") { return yuan_23us.Search(name); }
-            else if (YuanZhan == "笔趣阁") { return yuan_biqudu.Search(name); }
-            else if (YuanZhan == "追书网") { return yuan_zhuishu.Search(name); }
+            else if (YuanZhan == "笔趣阁") { return yuan_xxbiquge.Search(name); }
+            else if (YuanZhan == "追书网") { return yuan_clewx.Search(name); }
             return null;
         }
     }

@@ -111,7 +111,7 @@ namespace 开心小说阅读器.DAL.SourceStation
             string[] List = zz.GetRegexStr(Html, "<div class=\"result-list\">([\\s\\S]*?)<div class=\"search-result-page\">")
                                               .Split(new string[] { "<div class=\"result-item result-game-item\">" }, StringSplitOptions.RemoveEmptyEntries);
             Dictionary<int, string> dct = new Dictionary<int, string>();
-            for (int i = 1; i < List.Length - 1; i++)
+            for (int i = 1; i < List.Length; i++)
             {
                 string URL = BLL.PublicClass.GetUrl(zz.GetRegexStr(List[i], "<a cpos=\"title\" href=\"([\\s\\S]*?)\" title=\""));
                 if (URL.Length <= 0) { continue; }
