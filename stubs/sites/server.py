@@ -17,14 +17,15 @@ HOSTS = ["sou.xanbhx.com", "www.23us.cc", "www.xxbiquge.com", "update.example"]
 
 
 def make_certs(folder):
-    """The local authority and one certificate for the hosts and localhost (openssl)."""
+    """The local authority (a name of its own each time, so that an older one trusted on this machine
+    is not taken for it) and one certificate for the hosts and localhost (openssl)."""
     os.makedirs(folder, exist_ok=True)
     ca, key, crt = (os.path.join(folder, n) for n in ("ca.crt", "site.key", "site.crt"))
     if os.path.exists(crt):
         return ca, key, crt
     run = lambda *a: subprocess.run(["openssl", *a], check=True, capture_output=True, cwd=folder)
     run("req", "-x509", "-newkey", "rsa:2048", "-nodes", "-days", "3650", "-keyout", "ca.key",
-        "-out", "ca.crt", "-subj", "/CN=Happy Reader Local CA")
+        "-out", "ca.crt", "-subj", "/CN=Happy Reader Local CA " + os.urandom(4).hex())
     run("req", "-newkey", "rsa:2048", "-nodes", "-keyout", "site.key", "-out", "site.csr", "-subj", "/CN=localhost")
     with open(os.path.join(folder, "san.ext"), "w") as f:
         f.write("subjectAltName=" + ",".join(["DNS:" + h for h in HOSTS + ["localhost"]] + ["IP:127.0.0.1"]) + "\n")
