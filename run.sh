@@ -11,7 +11,8 @@ mkdir -p "$VAR"
 
 install() {
   local need=()
-  for p in mono-devel libmono-system-windows-forms4.0-cil ca-certificates-mono xvfb xdotool libx11-dev gcc openssl python3 libsqlite3-0; do
+  for p in mono-devel libmono-system-windows-forms4.0-cil ca-certificates-mono xvfb matchbox-window-manager xdotool x11-utils \
+           libx11-dev gcc openssl python3 libsqlite3-0; do
     dpkg -s "$p" >/dev/null 2>&1 || need+=("$p")
   done
   command -v node >/dev/null || need+=(nodejs npm)
@@ -35,6 +36,9 @@ standins() {
     Xvfb -displayfd 3 -screen 0 1280x800x24 3>"$VAR/display" >/dev/null 2>&1 &
     for _ in $(seq 100); do [ -s "$VAR/display" ] && break; sleep 0.1; done
     export DISPLAY=":$(cat "$VAR/display")"
+    # a window manager, so that forms are activated (Activated registers the hot keys);
+    # no key shortcuts of its own (its Alt+D would take the reader's boss key)
+    matchbox-window-manager -use_titlebar no -kbdconfig /dev/null >/dev/null 2>&1 &
   fi
   python3 stubs/sites/server.py 8118 "$VAR/certs" >"$VAR/sites.log" 2>&1 &
   wait_port 8118

@@ -22,22 +22,32 @@ namespace CCWin
         }
 
         /// <summary>
-        /// Mono 的 TextBox 自带一个默认右键菜单，会挡住设计器给它的 ContextMenuStrip：去掉默认菜单
+        /// 窗体加载时抹平 Mono 与 Windows 的两处不同（在 Windows 上由真正的 CSkin 运行，不经过这里）：
+        /// Mono 的 TextBox 自带默认右键菜单，会挡住设计器给它的 ContextMenuStrip，去掉默认菜单；
+        /// Mono 的下拉列表式 ComboBox 选中项改变时不引发 TextChanged，补上。
         /// </summary>
         protected override void OnLoad(System.EventArgs e)
         {
-            QuDiaoMoRenCaiDan(Controls);
+            MonoJianrong(Controls);
             base.OnLoad(e);
         }
 
-        private static void QuDiaoMoRenCaiDan(Control.ControlCollection controls)
+        private static void MonoJianrong(Control.ControlCollection controls)
         {
             foreach (Control c in controls)
             {
                 if (c is TextBoxBase && c.ContextMenuStrip != null) { c.ContextMenu = null; }
-                QuDiaoMoRenCaiDan(c.Controls);
+                ComboBox cb = c as ComboBox;
+                if (cb != null && cb.DropDownStyle == ComboBoxStyle.DropDownList)
+                {
+                    cb.SelectedIndexChanged += (s, a) => WenziGaibian.Invoke(s, new object[] { a });
+                }
+                MonoJianrong(c.Controls);
             }
         }
+
+        private static readonly System.Reflection.MethodInfo WenziGaibian =
+            typeof(Control).GetMethod("OnTextChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
     }
 }
 

@@ -4,7 +4,8 @@
  * made on a connection of this library's own, read by a thread of its own. When the key
  * is pressed, WM_HOTKEY (wParam = id) is posted to the window the way Mono's X11 driver
  * receives posted messages: a ClientMessage of atom _SWF_PostMessageAtom sent to the
- * window, data.l[0..3] = hwnd, message, wParam, lParam.
+ * window, data.l[0..3] = hwnd, message, wParam, lParam. As on Windows, a window's hot keys
+ * go with it when it is destroyed.
  * Build: gcc -shared -fPIC -o libuser32.so user32.c -lX11 -lpthread
  */
 #include <X11/Xlib.h>
@@ -43,6 +44,7 @@ static void apply(struct hotkey *k)
 {
     static const unsigned locks[] = { 0, LockMask, Mod2Mask, LockMask | Mod2Mask };
     Window root = DefaultRootWindow(dpy);
+    if (k->state == GRAB) XSelectInput(dpy, k->hwnd, StructureNotifyMask);
     for (int i = 0; i < 4; i++) {
         if (k->state == GRAB) XGrabKey(dpy, k->keycode, x_mods(k->mods) | locks[i], root, True, GrabModeAsync, GrabModeAsync);
         else XUngrabKey(dpy, k->keycode, x_mods(k->mods) | locks[i], root);
@@ -79,6 +81,14 @@ static void *loop(void *arg)
         while (XPending(dpy)) {
             XEvent ev;
             XNextEvent(dpy, &ev);
+            if (ev.type == DestroyNotify) {
+                for (int i = 0; i < MAX_KEYS; i++)
+                    if (keys[i].state == GRABBED && keys[i].hwnd == (long)ev.xdestroywindow.window) {
+                        keys[i].state = UNGRAB;
+                        apply(&keys[i]);
+                    }
+                continue;
+            }
             if (ev.type != KeyPress) continue;
             unsigned state = ev.xkey.state & (ShiftMask | ControlMask | Mod1Mask | Mod4Mask);
             for (int i = 0; i < MAX_KEYS; i++)
