@@ -85,6 +85,14 @@ namespace Tests
                 Assert.Equal("第二章 山外青山", Gongju.Ziduan<Label>(form, "txt_zhangjie").Text);
                 Assert.StartsWith("笔趣阁版", Gongju.Ziduan<TextBox>(form, "txt_xiangqing").Text);
                 Assert.NotNull(Gongju.Ziduan<PictureBox>(form, "prb_image").Image);
+                Gongju.Diaoyong(form, "btn_mulu_Click", null, null);
+                name_xiaoshuo mulu = Application.OpenForms.OfType<name_xiaoshuo>().Single();
+                Assert.Equal(Gongju.ShenmuBiquge, mulu.Muluye);
+                mulu.Close();
+                Gongju.Diaoyong(form, "S_lijiyuedu_Click", null, null);
+                阅读页 yuedu = Application.OpenForms.OfType<阅读页>().Single();
+                Assert.Equal("【第一章 墓中醒来】", yuedu.Text);
+                yuedu.Close();
 
                 Assert.Equal(new[] { "《神墓》已经成功添加到书架~" }, Gongju.Xiaoxikuang(() => Gongju.Diaoyong(form, "btn_shujia_Click", null, null)));
                 Assert.Equal(new[] { "《神墓》已被添加到书架，请勿重复添加~" }, Gongju.Xiaoxikuang(() => Gongju.Diaoyong(form, "S_jiarushujia_Click", null, null)));
@@ -113,6 +121,10 @@ namespace Tests
                 Assert.Equal("2026-12-01", lv.Items[0].SubItems[4].Text);
 
                 lv.Items[0].Selected = true;
+                Gongju.Diaoyong(form, "shu_chamulu_Click", null, null);
+                name_xiaoshuo mulu = Application.OpenForms.OfType<name_xiaoshuo>().Single();
+                Assert.Equal(3, Gongju.Ziduan<ListView>(mulu, "lvw_mulu").Items.Count);
+                mulu.Close();
                 Gongju.Diaoyong(form, "shu_yichu_Click", null, null);
                 Assert.Equal(0L, db.ExecuteScalar("select count(*) as n from Book", "n"));
                 Assert.True(Gongju.Dengdai(() => lv.Items.Count == 0));

@@ -22,6 +22,15 @@ namespace CCWin
         }
 
         /// <summary>
+        /// Windows 上别的线程改窗体的 Visible 由窗体所在的线程完成；Mono 在别的线程上等不到窗口的消息而卡住：交给窗体所在的线程
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (InvokeRequired) { Invoke(new System.Action(() => base.SetVisibleCore(value))); }
+            else { base.SetVisibleCore(value); }
+        }
+
+        /// <summary>
         /// 窗体加载时抹平 Mono 与 Windows 的两处不同（在 Windows 上由真正的 CSkin 运行，不经过这里）：
         /// Mono 的 TextBox 自带默认右键菜单，会挡住设计器给它的 ContextMenuStrip，去掉默认菜单；
         /// Mono 的下拉列表式 ComboBox 选中项改变时不引发 TextChanged，补上。

@@ -15,7 +15,7 @@ namespace 开心小说阅读器.BLL
         /// <returns>纯文本</returns>
         public static string HmltgL(string html)
         {
-            string text = Regex.Replace(html ?? string.Empty, "<br\\s*/?>", "\r\n", RegexOptions.IgnoreCase);
+            string text = Regex.Replace(html, "<br\\s*/?>", "\r\n", RegexOptions.IgnoreCase);
             text = Regex.Replace(text, "<[^>]*>", "");
             return WebUtility.HtmlDecode(text);
         }
