@@ -137,6 +137,7 @@ namespace Tests
             //程序随附的默认配置（窗体加载时的后台线程也会写这个文件，测试前后都换回默认的）
             string config = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../001_part/src/_______/_______/Config.xml"));
             File.WriteAllText(PublicDal.GetXml_Config, config);
+            Gongju.Shujia(); //窗体加载时的一键更新不去动别的测试的书
             try
             {
                 PublicDal.Size = 0;
@@ -173,6 +174,7 @@ namespace Tests
         [Fact]
         public void 托盘_显示隐藏_关于_即刻退出()
         {
+            Gongju.Shujia();
             using (书架管理 form = new 书架管理())
             {
                 form.Show();
