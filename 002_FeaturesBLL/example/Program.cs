@@ -34,7 +34,7 @@ namespace FeaturesBLL.Example
             Select db = new Select();
             Console.WriteLine("DBSQL.SqlRun 建表：" + db.SqlRun(con, "DROP TABLE IF EXISTS Book") + " " +
                               db.SqlRun(con, "CREATE TABLE Book (title NVARCHAR(50), chapters INT, price DECIMAL(10,2))"));
-            Console.WriteLine("DBSQL.SqlRun 插入：" + db.SqlRun(con, "INSERT INTO Book VALUES ('神墓', 3, 12.50), ('星海拾贝', 2, 8.80)"));
+            Console.WriteLine("DBSQL.SqlRun 插入：" + db.SqlRun(con, "INSERT INTO Book VALUES ('神墓', 3, 12.50), ('星海拾贝', 2, 8.75)"));
             Console.WriteLine("DBSQL.DBselect 一行 STRING：" + db.DBselect(con, "SELECT * FROM Book", "title", false, "STRING"));
             Console.WriteLine("DBSQL.DBselect 全部 STRING：" + db.DBselect(con, "SELECT * FROM Book", "title", true, "STRING"));
             Console.WriteLine("DBSQL.DBselect 全部 INT：" + db.DBselect(con, "SELECT * FROM Book", "chapters", true, "INT"));

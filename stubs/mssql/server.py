@@ -5,7 +5,7 @@ SQL Server is not in any registry served here. This is a small TDS server on loo
 lets DBSQL's code run for real: it accepts the pre-login (no encryption) and the login, runs
 each SQL batch and each sp_executesql call on an SQLite database of its own (sys.tables
 answers the names of its tables), and sends the rows back as NVARCHAR, INT, BIGINT, FLOAT or
-DECIMAL columns. SQL errors go back as TDS errors, so that SqlClient throws as it would.
+DECIMAL columns (a DECIMAL column with the largest scale of its values). SQL errors go back as TDS errors, so that SqlClient throws as it would.
 Only what DBSQL needs; no more of the protocol.
 """
 import decimal, re, socketserver, sqlite3, struct, sys
