@@ -11,8 +11,8 @@ mkdir -p "$VAR"
 
 install() {
   local need=()
-  for p in mono-devel libmono-system-windows-forms4.0-cil ca-certificates-mono xvfb matchbox-window-manager xdotool x11-utils \
-           libx11-dev gcc openssl python3 libsqlite3-0; do
+  for p in mono-devel libmono-system-windows-forms4.0-cil ca-certificates-mono xvfb matchbox-window-manager trayer xdotool x11-utils \
+           fonts-droid-fallback libx11-dev gcc openssl python3 libsqlite3-0; do
     dpkg -s "$p" >/dev/null 2>&1 || need+=("$p")
   done
   command -v node >/dev/null || need+=(nodejs npm)
@@ -23,6 +23,9 @@ install() {
   gcc -shared -fPIC -o stubs/win32/libuser32.so stubs/win32/user32.c -lX11 -lpthread
   gcc -shared -fPIC -o stubs/win32/libwininet.so stubs/win32/wininet.c
   (cd stubs/smtp && npm ci --no-audit --no-fund --silent)
+  # NuGet packages now, before the site stand-in becomes the proxy (it answers only for the sites)
+  dotnet restore tests/Tests.csproj -v q
+  dotnet restore 002_FeaturesBLL/example/Example.csproj -v q
 }
 
 wait_port() {
@@ -39,6 +42,8 @@ standins() {
     # a window manager, so that forms are activated (Activated registers the hot keys);
     # no key shortcuts of its own (its Alt+D would take the reader's boss key)
     matchbox-window-manager -use_titlebar no -kbdconfig /dev/null >/dev/null 2>&1 &
+    # a system tray for the reader's tray icon (Mono's NotifyIcon docks only into one)
+    trayer --edge bottom --align right --widthtype pixel --width 120 --height 32 >/dev/null 2>&1 &
   fi
   python3 stubs/sites/server.py 8118 "$VAR/certs" >"$VAR/sites.log" 2>&1 &
   wait_port 8118

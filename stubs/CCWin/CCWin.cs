@@ -31,6 +31,22 @@ namespace CCWin
         }
 
         /// <summary>
+        /// Windows 上 new NotifyIcon(components) 把托盘图标放进窗体的 components，随窗体释放；Mono 不放，
+        /// 停靠在系统托盘里的图标留给终结器线程去移出托盘，那里等不到窗口的消息而卡住（程序退不出）：随窗体释放
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                foreach (System.Reflection.FieldInfo f in GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance))
+                {
+                    if (f.FieldType == typeof(NotifyIcon)) { ((NotifyIcon)f.GetValue(this))?.Dispose(); }
+                }
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
         /// 窗体加载时抹平 Mono 与 Windows 的两处不同（在 Windows 上由真正的 CSkin 运行，不经过这里）：
         /// Mono 的 TextBox 自带默认右键菜单，会挡住设计器给它的 ContextMenuStrip，去掉默认菜单；
         /// Mono 的下拉列表式 ComboBox 选中项改变时不引发 TextChanged，补上。
