@@ -42,8 +42,9 @@ standins() {
     # a window manager, so that forms are activated (Activated registers the hot keys);
     # no key shortcuts of its own (its Alt+D would take the reader's boss key)
     matchbox-window-manager -use_titlebar no -kbdconfig /dev/null >/dev/null 2>&1 &
-    # a system tray for the reader's tray icon (Mono's NotifyIcon docks only into one)
-    trayer --edge bottom --align right --widthtype pixel --width 120 --height 32 >/dev/null 2>&1 &
+    # a system tray for the reader's tray icon (Mono's NotifyIcon docks only into one); full width,
+    # as the window manager widens a dock anyway (a narrow panel could end up off the screen)
+    trayer --edge bottom --align right --widthtype percent --width 100 --height 32 >/dev/null 2>&1 &
   fi
   python3 stubs/sites/server.py 8118 "$VAR/certs" >"$VAR/sites.log" 2>&1 &
   wait_port 8118
