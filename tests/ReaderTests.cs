@@ -141,12 +141,13 @@ namespace Tests
             try
             {
                 PublicDal.Size = 0;
+                PublicDal.Typeface = null; //读回设置的线程最后读字体：等它读完，才不与测试同时写 Config
                 using (书架管理 form = new 书架管理())
                 {
                     ComboBox moshi = Gongju.Ziduan<ComboBox>(form, "cmb_moshi");
                     TextBox zise = Gongju.Ziduan<TextBox>(form, "txt_zise");
                     form.Show();
-                    Assert.True(Gongju.Dengdai(() => PublicDal.Size == 14 && moshi.Text == "正常模式" && !Gongju.Ziduan<ComboBox>(form, "cmb_ziti").Enabled));
+                    Assert.True(Gongju.Dengdai(() => PublicDal.Size == 14 && PublicDal.Typeface != null && moshi.Text == "正常模式" && !Gongju.Ziduan<ComboBox>(form, "cmb_ziti").Enabled));
                     moshi.Text = "自定义模式";
                     Assert.True(zise.Enabled);
                     Assert.Equal("#F0F0F0", Gongju.Ziduan<TextBox>(form, "txt_beijing").Text);
@@ -158,10 +159,11 @@ namespace Tests
                 }
                 Assert.Equal("夜间模式", FeaturesBLL.XML.Modify.GetXml(PublicDal.GetXml_Config, "Pattern"));
                 PublicDal.Size = 0;
+                PublicDal.Typeface = null;
                 using (书架管理 form = new 书架管理())
                 {
                     form.Show();
-                    Assert.True(Gongju.Dengdai(() => PublicDal.Size == 20 && PublicDal.Pattern == "夜间模式"));
+                    Assert.True(Gongju.Dengdai(() => PublicDal.Size == 20 && PublicDal.Pattern == "夜间模式" && PublicDal.Typeface != null));
                     Assert.True(Gongju.Dengdai(() => Gongju.Ziduan<ComboBox>(form, "cmb_yuanzhan").Text == "追书网"));
                 }
             }
@@ -177,11 +179,18 @@ namespace Tests
             Gongju.Shujia();
             using (书架管理 form = new 书架管理())
             {
+                //窗体加载、显示|隐藏和双击都在后台线程里改动控件（读回设置，最后读的是字体），与消息框同时改动会出错：每步等它做完
+                PublicDal.Typeface = null;
                 form.Show();
+                Assert.True(Gongju.Dengdai(() => PublicDal.Typeface != null && !Gongju.Ziduan<ComboBox>(form, "cmb_ziti").Enabled));
+                PublicDal.Typeface = null;
                 Gongju.Diaoyong(form, "shifou_Click", null, null);
                 Assert.False(form.Visible);
+                Assert.True(Gongju.Dengdai(() => PublicDal.Typeface != null));
+                PublicDal.Typeface = null;
                 Gongju.Diaoyong(form, "nic_托盘_DoubleClick", null, null);
                 Assert.True(form.Visible);
+                Assert.True(Gongju.Dengdai(() => PublicDal.Typeface != null));
                 Assert.Contains("当前版本号为：V6.0", Gongju.Xiaoxikuang(() => Gongju.Diaoyong(form, "guanyu_Click", null, null)).Single());
                 Gongju.Diaoyong(form, "tuichu_Click", null, null);
                 Assert.True(form.IsDisposed);
