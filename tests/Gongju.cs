@@ -95,5 +95,6 @@ namespace Tests
         /// </summary>
         public const string Shenmu23us = "https://www.23us.cc/html/12/3401/";
         public const string ShenmuBiquge = "https://www.xxbiquge.com/7_7001/";
+        public const string ShenmuZhuishu = "https://www.clewx.com/book/10257.html";
     }
 }

@@ -27,7 +27,7 @@ namespace Tests
         [Theory]
         [InlineData("顶点小说", Gongju.Shenmu23us, "2026-12-01", "第三章 旧友重逢")]
         [InlineData("笔趣阁", Gongju.ShenmuBiquge, "2026-12-02", "第二章 山外青山")]
-        [InlineData("追书网", Gongju.Shenmu23us, "2026-12-01", "第三章 旧友重逢")]
+        [InlineData("追书网", Gongju.ShenmuZhuishu, "2026-12-03", "第二章 山外青山")]
         public void 源站_按书名搜索(string yuan, string url, string time, string newest)
         {
             Dictionary<int, string> jieguo = NovelSource.Search(yuan, "神墓");
@@ -38,6 +38,7 @@ namespace Tests
         [Theory]
         [InlineData(Gongju.Shenmu23us, "顶点小说", "2026-12-01", "一个沉睡万年的少年，从古老的墓中醒来。\r\n天地已变，故人何在？", "夜色沉沉")]
         [InlineData(Gongju.ShenmuBiquge, "笔趣阁", "2026-12-02", "笔趣阁版：沉睡万年的少年醒来，天地已变。", "石棺缓缓打开")]
+        [InlineData(Gongju.ShenmuZhuishu, "追书网", "2026-12-03", "追书网版：少年从墓中醒来，\r\n走向远方的城池。", "风从墓口吹进来")]
         public void 源站_详情封面目录正文(string url, string yuan, string time, string details, string text)
         {
             NovelSource ns = new NovelSource(url);
@@ -66,7 +67,7 @@ namespace Tests
         }
 
         [Fact]
-        public void 搜索页_回车搜索_查看详情_加入书架_重复加入被拒()
+        public void 搜索页_回车搜索_查看详情_加入书架_重复加入被拒_单击另一本再加入()
         {
             SQLiteDBHelper db = Gongju.Shujia();
             using (书架管理 form = new 书架管理())
@@ -99,6 +100,22 @@ namespace Tests
                 Assert.Equal(1L, db.ExecuteScalar("select count(*) as n from Book", "n"));
                 Assert.Equal(Gongju.ShenmuBiquge, db.ExecuteScalar("select catalog from Book", "catalog"));
                 Assert.Equal("2", db.ExecuteScalar("select txt_count from Book", "txt_count"));
+
+                //“星”：书页没有更新时间的《星落旧城》被跳过，不中断搜索；单击《星海拾贝》（编号 1）后加入书架，加的是它
+                Gongju.Ziduan<TextBox>(form, "txt_name").Text = "星";
+                bool liechu = false;
+                Assert.Empty(Gongju.Xiaoxikuang(() =>
+                {
+                    Gongju.Diaoyong(form, "txt_name_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                    liechu = Gongju.Dengdai(() => lvm.Items.Count == 1 && lvm.Items[0].SubItems[1].Text == "星海拾贝" && Gongju.Ziduan<Button>(form, "btn_sousuo").Enabled);
+                }));
+                Assert.True(liechu);
+                Assert.Equal(new[] { "1", "星海拾贝", "林舟", "2026-10-08", "完本" }, lvm.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+                lvm.Items[0].Selected = true;
+                Gongju.Diaoyong(form, "lvm_shuju_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.Equal(new[] { "《星海拾贝》已经成功添加到书架~" }, Gongju.Xiaoxikuang(() => Gongju.Diaoyong(form, "btn_shujia_Click", null, null)));
+                Assert.Equal("星海拾贝", Gongju.Ziduan<Label>(form, "txt_mingcheng").Text);
+                Assert.Equal(2L, db.ExecuteScalar("select count(*) as n from Book", "n"));
             }
         }
 
@@ -313,6 +330,30 @@ namespace Tests
                 Assert.True(Gongju.Dengdai(() => !form.Visible));
                 Process.Start("xdotool", "key alt+d").WaitForExit();
                 Assert.True(Gongju.Dengdai(() => form.Visible));
+            }
+        }
+
+        [Fact]
+        public void 启动_新版本提示_下载地址不是网址时不去打开_窗口恢复显示()
+        {
+            string happy = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/sites/Happy.xml");
+            string yuanban = File.ReadAllText(happy);
+            Gongju.Shujia();
+            try
+            {
+                using (书架管理 form = new 书架管理())
+                {
+                    PublicDal.Typeface = null; //等窗体加载的后台线程（检查更新、读回设置）做完
+                    form.Show();
+                    Assert.True(Gongju.Dengdai(() => PublicDal.Typeface != null));
+                    File.WriteAllText(happy, yuanban.Replace("V6.0", "V6.1").Replace("开心小说阅读器已是最新版本。", "V6.1 已发布。").Replace("http://update.example/download/", "Happy_V6.1.exe"));
+                    Assert.Equal(new[] { "V6.1 已发布。" }, Gongju.Xiaoxikuang(() => Gongju.Diaoyong(form, "Event")));
+                    Assert.True(form.Visible);
+                }
+            }
+            finally
+            {
+                File.WriteAllText(happy, yuanban);
             }
         }
 

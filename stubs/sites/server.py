@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 """Stand-in for the novel sites and the update server that 开心小说阅读器 reads.
 
-The real sites (sou.xanbhx.com, www.23us.cc, www.xxbiquge.com, update.example) are gone.
+The real sites (sou.xanbhx.com, www.23us.cc, www.xxbiquge.com, www.clewx.com, update.example) are gone.
 This is an HTTP proxy on loopback: the program reaches it through http_proxy, plain
 requests arrive as absolute URLs, https as CONNECT (answered with a certificate for these
 hosts from a local authority made here on first start). It answers only for those hosts,
@@ -13,22 +13,24 @@ from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import urlsplit, parse_qs
 
 HERE = os.path.dirname(os.path.abspath(__file__))
-HOSTS = ["sou.xanbhx.com", "www.23us.cc", "www.xxbiquge.com", "update.example"]
+HOSTS = ["sou.xanbhx.com", "www.23us.cc", "www.xxbiquge.com", "www.clewx.com", "update.example"]
+SEARCH_SITES = {"23uscc": "23us", "clewxcom": "clewx"}   # sou.xanbhx.com's siteid -> the site's books in books.json
 
 
 def make_certs(folder):
     """The local authority (a name of its own each time, so that an older one trusted on this machine
-    is not taken for it) and one certificate for the hosts and localhost (openssl)."""
+    is not taken for it) and one certificate for the hosts and localhost (openssl), made anew when the hosts change."""
     os.makedirs(folder, exist_ok=True)
-    ca, key, crt = (os.path.join(folder, n) for n in ("ca.crt", "site.key", "site.crt"))
-    if os.path.exists(crt):
+    ca, key, crt, ext = (os.path.join(folder, n) for n in ("ca.crt", "site.key", "site.crt", "san.ext"))
+    san = "subjectAltName=" + ",".join(["DNS:" + h for h in HOSTS + ["localhost"]] + ["IP:127.0.0.1"]) + "\n"
+    if os.path.exists(crt) and os.path.exists(ext) and open(ext).read() == san:
         return ca, key, crt
     run = lambda *a: subprocess.run(["openssl", *a], check=True, capture_output=True, cwd=folder)
     run("req", "-x509", "-newkey", "rsa:2048", "-nodes", "-days", "3650", "-keyout", "ca.key",
         "-out", "ca.crt", "-subj", "/CN=Happy Reader Local CA " + os.urandom(4).hex())
     run("req", "-newkey", "rsa:2048", "-nodes", "-keyout", "site.key", "-out", "site.csr", "-subj", "/CN=localhost")
-    with open(os.path.join(folder, "san.ext"), "w") as f:
-        f.write("subjectAltName=" + ",".join(["DNS:" + h for h in HOSTS + ["localhost"]] + ["IP:127.0.0.1"]) + "\n")
+    with open(ext, "w") as f:
+        f.write(san)
     run("x509", "-req", "-in", "site.csr", "-CA", "ca.crt", "-CAkey", "ca.key", "-CAcreateserial",
         "-days", "825", "-extfile", "san.ext", "-out", "site.crt")
     return ca, key, crt
@@ -43,17 +45,25 @@ def text_html(text):
     return "".join("&nbsp;&nbsp;&nbsp;&nbsp;" + line + "<br /><br />" for line in text.split("\n"))
 
 
-def search_23us(q):
-    """sou.xanbhx.com: the list that yuan_23us.Search and yuan_clewx.Search read (UTF-8, named in a meta tag)."""
+def chapter_url(site, b, n):
+    """Chapter n (from 1) of a book: 23us in the book's folder, clewx beside the book's page."""
+    if site == "23us":
+        return "https://www.23us.cc/html/%d/%d/%d.html" % (b["type"], b["id"], 1000 + n)
+    return "https://www.clewx.com/book/%s_%d.html" % (b["id"], n)
+
+
+def search_xanbhx(q, siteid):
+    """sou.xanbhx.com: the list that yuan_23us.Search (siteid 23uscc) and yuan_clewx.Search (clewxcom) read
+    (UTF-8, named in a meta tag)."""
     items = ""
-    for b in books("23us"):
+    site = SEARCH_SITES.get(siteid)
+    for b in books(site) if site else []:
         if q and q in b["title"]:
-            url = "https://www.23us.cc/html/%d/%d/" % (b["type"], b["id"])
-            last = len(b["chapters"])
-            items += ('<li><span class="s1">%d</span><span class="s2"><a href="%s" target="_blank">%s</a></span>'
-                      '<span class="s3"><a href="%s%d.html" target="_blank">%s</a></span><span class="s4">%s</span>'
+            url = "https://www.23us.cc/html/%d/%d/" % (b["type"], b["id"]) if site == "23us" else "https://www.clewx.com/book/%s.html" % b["id"]
+            items += ('<li><span class="s1">%s</span><span class="s2"><a href="%s" target="_blank">%s</a></span>'
+                      '<span class="s3"><a href="%s" target="_blank">%s</a></span><span class="s4">%s</span>'
                       '<span class="s6">%s 00:00:00</span><span class="s7">%s</span></li>\n'
-                      % (b["id"], url, b["title"], url, 1000 + last, b["chapters"][-1][0], b["author"],
+                      % (b["id"], url, b["title"], chapter_url(site, b, len(b["chapters"])), b["chapters"][-1][0], b["author"],
                          b["time"].split(" ")[0], b["status"]))
     page = ('<html><head><meta charset="utf-8"><title>搜索</title></head><body>\n<ul>\n'
             '<li><span class="s1">序号</span><span class="s2">书名</span><span class="s3">最新章节</span>'
@@ -109,10 +119,10 @@ def site_xxbiquge(path, q):
         if len(parts) == 1:
             meta = [("og:description", b["intro"]), ("og:image", "https://www.xxbiquge.com/cover/%s.jpg" % b["id"]),
                     ("og:novel:book_name", b["title"]), ("og:novel:author", b["author"]),
-                    ("og:novel:status", b["status"]), ("og:novel:update_time", b["time"]),
+                    ("og:novel:status", b["status"]), ("og:novel:update_time", b.get("time")),
                     ("og:novel:latest_chapter_name", b["chapters"][-1][0])]
             dds = "".join('<dd><a href="/%s/%d.html">%s</a></dd>\n' % (b["id"], i + 1, c[0]) for i, c in enumerate(b["chapters"]))
-            page = ('<html><head>\n' + "".join('<meta property="%s" content="%s"/>\n' % m for m in meta) +
+            page = ('<html><head>\n' + "".join('<meta property="%s" content="%s"/>\n' % m for m in meta if m[1]) +
                     '<title>%s</title></head><body>\n<div id="list"><dl>\n<dt>《%s》正文</dt>\n%s</dl></div>\n</body></html>'
                     % (b["title"], b["title"], dds))
             return 200, "text/html; charset=utf-8", page.encode("utf-8")
@@ -121,6 +131,29 @@ def site_xxbiquge(path, q):
             page = ('<html><head><title>%s</title></head><body><h1>%s</h1>\n<div id="content">%s</div>\n</body></html>'
                     % (b["chapters"][i][0], b["chapters"][i][0], text_html(b["chapters"][i][1])))
             return 200, "text/html; charset=utf-8", page.encode("utf-8")
+    return 404, "text/plain", b"not found"
+
+
+def site_clewx(path):
+    """www.clewx.com (追书网): book pages with og: meta tags and the catalog in div.con, chapter pages and covers, in UTF-8."""
+    parts = [p for p in path.split("/") if p]
+    for b in books("clewx"):
+        if parts == ["cover", b["id"] + ".jpg"]:
+            return 200, "image/jpeg", open(os.path.join(HERE, "cover.jpg"), "rb").read()
+        if parts == ["book", b["id"] + ".html"]:
+            dds = "".join('<dd><a href="%s" target="_blank">%s</a></dd>\n' % (chapter_url("clewx", b, i + 1), c[0]) for i, c in enumerate(b["chapters"]))
+            page = ('<html><head>\n<meta property="og:title" content="%s"/> \n<meta property="og:description" content="%s"/>\n'
+                    '<meta property="og:image" content="https://www.clewx.com/cover/%s.jpg"/>\n'
+                    '<meta name="og:novel:update_time" content="%s"/> \n<title>%s</title></head><body>\n'
+                    '<div class="con">\n<dl>\n%s</dl>\n<a name="gobottom"> </a>\n</div>\n</body></html>'
+                    % (b["title"], b["intro"], b["id"], b["time"].replace("-", "/"), b["title"], dds))
+            return 200, "text/html; charset=utf-8", page.encode("utf-8")
+        for i, c in enumerate(b["chapters"]):
+            if parts == ["book", "%s_%d.html" % (b["id"], i + 1)]:
+                page = ('<html><head><title>%s</title></head><body><div class="con_wrap"><h1>%s</h1>\n'
+                        '<div class="content fz14">%s</div>\n<div class="page"></div></div></body></html>'
+                        % (c[0], c[0], text_html(c[1])))
+                return 200, "text/html; charset=utf-8", page.encode("utf-8")
     return 404, "text/plain", b"not found"
 
 
@@ -152,11 +185,13 @@ class Handler(BaseHTTPRequestHandler):
         if host == "update.example" and u.path == "/Happy.xml":
             status, ctype, data = 200, "application/xml", open(os.path.join(HERE, "Happy.xml"), "rb").read()
         elif host == "sou.xanbhx.com" and u.path == "/search":
-            status, ctype, data = search_23us(q)
+            status, ctype, data = search_xanbhx(q, (form.get("siteid") or [""])[0])
         elif host == "www.23us.cc":
             status, ctype, data = site_23us(u.path)
         elif host == "www.xxbiquge.com":
             status, ctype, data = site_xxbiquge(u.path, q)
+        elif host == "www.clewx.com":
+            status, ctype, data = site_clewx(u.path)
         else:
             status, ctype, data = 502, "text/plain", b"unknown host"
         self.send_response(status)

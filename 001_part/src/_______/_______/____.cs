@@ -86,7 +86,11 @@ namespace 开心小说阅读器
                     this.Visible = false;
                     MessageBox.Show(text, "发现" + Json + "新版本");
                     string Download = Modify.GetXml("http://update.example/Happy.xml", "Download");
-                    System.Diagnostics.Process.Start(Download);
+                    //只用浏览器打开 http/https 下载页，不启动网络上传来的其他目标
+                    if (Uri.TryCreate(Download, UriKind.Absolute, out Uri uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
+                    {
+                        System.Diagnostics.Process.Start(uri.AbsoluteUri);
+                    }
                     this.Visible = true;
 
                 }
@@ -303,30 +307,34 @@ namespace 开心小说阅读器
         {
             new Thread(() =>
             {
-                lv_shujia.Items.Clear();
-                using (SQLiteConnection cnn = new SQLiteConnection("Data Source=" + path_DB))
+                //窗体显示和窗体加载时的一键更新会同时刷新书架：一次只让一个线程改动列表
+                lock (lv_shujia)
                 {
-                    var conStringBuilder = new SQLiteConnectionStringBuilder { DataSource = path_DB };
-                    cnn.ConnectionString = conStringBuilder.ToString();
-                    cnn.Open();
-                    SQLiteCommand cmd = new SQLiteCommand();
-                    string str = "SELECT * FROM Book";
-                    cmd.CommandText = str;
-                    cmd.Connection = cnn;
-                    using (SQLiteDataReader reader = cmd.ExecuteReader())
+                    lv_shujia.Items.Clear();
+                    using (SQLiteConnection cnn = new SQLiteConnection("Data Source=" + path_DB))
                     {
-                        StringBuilder sb = new StringBuilder();
-                        int I_ci = 0;
-                        while (reader.Read())
+                        var conStringBuilder = new SQLiteConnectionStringBuilder { DataSource = path_DB };
+                        cnn.ConnectionString = conStringBuilder.ToString();
+                        cnn.Open();
+                        SQLiteCommand cmd = new SQLiteCommand();
+                        string str = "SELECT * FROM Book";
+                        cmd.CommandText = str;
+                        cmd.Connection = cnn;
+                        using (SQLiteDataReader reader = cmd.ExecuteReader())
                         {
-                            I_ci++;
-                            int C = Convert.ToInt32(reader.GetString(6)) - Convert.ToInt32(reader.GetString(5));
-                            ListViewItem item = new ListViewItem(I_ci.ToString());
-                            item.SubItems.Add(reader.GetString(1));
-                            item.SubItems.Add(reader.GetString(2));
-                            item.SubItems.Add(C.ToString());
-                            item.SubItems.Add(Convert.ToDateTime(reader.GetString(4)).ToString("yyyy-MM-dd"));
-                            lv_shujia.Items.Add(item);
+                            StringBuilder sb = new StringBuilder();
+                            int I_ci = 0;
+                            while (reader.Read())
+                            {
+                                I_ci++;
+                                int C = Convert.ToInt32(reader.GetString(6)) - Convert.ToInt32(reader.GetString(5));
+                                ListViewItem item = new ListViewItem(I_ci.ToString());
+                                item.SubItems.Add(reader.GetString(1));
+                                item.SubItems.Add(reader.GetString(2));
+                                item.SubItems.Add(C.ToString());
+                                item.SubItems.Add(Convert.ToDateTime(reader.GetString(4)).ToString("yyyy-MM-dd"));
+                                lv_shujia.Items.Add(item);
+                            }
                         }
                     }
                 }
@@ -643,6 +651,7 @@ namespace 开心小说阅读器
         private void AddBook()
         {
             if (lvm_shuju.SelectedItems.Count <= 0) return;        
+            SetTdate();
             txt_mingcheng.Text = Tdate[0];
             txt_zuozhe.Text = Tdate[1];
             Muluye = Tdate[4];

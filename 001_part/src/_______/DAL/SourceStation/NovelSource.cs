@@ -18,7 +18,7 @@ namespace 开心小说阅读器.DAL.SourceStation
         public NovelSource(string Url)
         {
             if (Url.Contains("www.xxbiquge.com")) { YuanZhan = "笔趣阁"; }
-            else if (Url.Contains("www.zhuishu.tw")) { YuanZhan = "追书网"; }
+            else if (Url.Contains("www.clewx.com")) { YuanZhan = "追书网"; }
             else if (Url.Contains("www.23us.cc")) { YuanZhan = "顶点小说"; }
             TURL = Url;
         }

@@ -120,7 +120,7 @@ namespace 开心小说阅读器.DAL.SourceStation
         /// <returns></returns>
         public static Dictionary<int, string> Search(string name)
         {
-            string URL = "https://sou.xanbhx.com/search?siteid=23uscc&q=" + name;
+            string URL = "https://sou.xanbhx.com/search?siteid=clewxcom&q=" + name;
             string content = FeaturesBLL.HTTP.Read.HTTPGain(URL, null, "GET", "");
             FeaturesBLL.Find.Regularly zz = new FeaturesBLL.Find.Regularly();
             string text = zz.GetRegexStr(content, "</li>([\\s\\S]*?)</ul>");

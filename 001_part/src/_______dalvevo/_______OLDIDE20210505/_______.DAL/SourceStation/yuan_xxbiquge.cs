@@ -118,11 +118,13 @@ namespace 开心小说阅读器.DAL.SourceStation
                 yuan_xxbiquge tps = new yuan_xxbiquge(URL);
                 string Name = BLL.PublicClass.GetName(zz.GetRegexStr(List[i], "title=\"([\\s\\S]*?)\"")).Trim();
                 string Author = tps.Author;
-                string Time = tps.Time;
+                //书页没读到或没有更新时间：跳过这一本，不中断整个搜索
+                string Time;
+                try { Time = tps.Time; } catch { continue; }
                 string State = tps.State;
                 string Newest = tps.Newest;
 
-                dct.Add(i, Name + "|^|" + Author + "|^|" + Time + "|^|" + State + "|^|" + URL + "|^|" + Newest);
+                dct.Add(dct.Count + 1, Name + "|^|" + Author + "|^|" + Time + "|^|" + State + "|^|" + URL + "|^|" + Newest);
             }
             return dct;
         }
