@@ -25,7 +25,7 @@ install() {
   (cd stubs/smtp && npm ci --no-audit --no-fund --silent)
   # NuGet packages now, before the site stand-in becomes the proxy (it answers only for the sites)
   dotnet restore tests/Tests.csproj -v q
-  dotnet restore 002_FeaturesBLL/example/Example.csproj -v q
+  dotnet restore FeaturesBLL/example/Example.csproj -v q
 }
 
 wait_port() {
@@ -63,13 +63,13 @@ case "${1:-}" in
     dotnet test tests/Tests.csproj ;;
   start)
     install; standins
-    dotnet build 001_part/_______.csproj -v q -nologo
+    dotnet build 开心小说阅读器/开心小说阅读器.csproj -v q -nologo
     echo "DISPLAY=$DISPLAY"
-    (cd 001_part/bin/Debug/net48 && mono 开心小说阅读器.exe) ;;
+    (cd 开心小说阅读器/bin/Debug/net48 && mono 开心小说阅读器.exe) ;;
   example)
     install; standins
-    dotnet build 002_FeaturesBLL/example/Example.csproj -v q -nologo
-    (cd 002_FeaturesBLL/example/bin/Debug/net48 && mono Example.exe) ;;
+    dotnet build FeaturesBLL/example/Example.csproj -v q -nologo
+    (cd FeaturesBLL/example/bin/Debug/net48 && mono Example.exe) ;;
   *)
     echo "usage: bash run.sh test|start|example" >&2; exit 2 ;;
 esac

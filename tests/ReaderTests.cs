@@ -152,7 +152,7 @@ namespace Tests
         public void 设置页_启动时读回Config_非Windows7不能选字体_改动写回Config()
         {
             //程序随附的默认配置（窗体加载时的后台线程也会写这个文件，测试前后都换回默认的）
-            string config = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../001_part/src/_______/_______/Config.xml"));
+            string config = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../开心小说阅读器/Config.xml"));
             File.WriteAllText(PublicDal.GetXml_Config, config);
             Gongju.Shujia(); //窗体加载时的一键更新不去动别的测试的书
             try
