@@ -26,7 +26,7 @@ namespace 开心小说阅读器
         {
             InitializeComponent();
            
-            this.txt_name.MouseWheel += new MouseEventHandler(txt_Name);
+            this.txt_name.MouseWheel += new MouseEventHandler(txt_name_MouseWheel);
             Control.CheckForIllegalCrossThreadCalls = false;
         }
         //加载
@@ -113,7 +113,6 @@ namespace 开心小说阅读器
                         page -= 1;
                     }
                     NovelSource xs = new NovelSource(URL);
-                    string arr = Mulus[title];
                     txt_name.Text = NovelSource.DecodeHtml(xs.Content(Mulus[title]));
                 }
                 catch (Exception s)
@@ -184,7 +183,7 @@ namespace 开心小说阅读器
             }
 
         }
-        public void txt_Name(object sender, MouseEventArgs e)
+        public void txt_name_MouseWheel(object sender, MouseEventArgs e)
         {
             if (e.Delta > 0)
             {

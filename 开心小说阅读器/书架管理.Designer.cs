@@ -41,7 +41,7 @@ namespace 开心小说阅读器
             this.shu_mulu = new System.Windows.Forms.ColumnHeader();
             this.shu_shijian = new System.Windows.Forms.ColumnHeader();
             this.cms_右键菜单 = new CCWin.SkinControl.SkinContextMenuStrip();
-            this.shu_yuedU = new System.Windows.Forms.ToolStripMenuItem();
+            this.shu_yuedu = new System.Windows.Forms.ToolStripMenuItem();
             this.shu_chamulu = new System.Windows.Forms.ToolStripMenuItem();
             this.shu_yichu = new System.Windows.Forms.ToolStripMenuItem();
             this.shu_update = new System.Windows.Forms.ToolStripMenuItem();
@@ -247,7 +247,7 @@ namespace 开心小说阅读器
             this.cms_右键菜单.ItemRadius = 4;
             this.cms_右键菜单.ItemRadiusStyle = CCWin.SkinClass.RoundStyle.All;
             this.cms_右键菜单.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.shu_yuedU,
+            this.shu_yuedu,
             this.shu_chamulu,
             this.shu_yichu,
             this.shu_update});
@@ -261,12 +261,12 @@ namespace 开心小说阅读器
             this.cms_右键菜单.TitleRadius = 4;
             this.cms_右键菜单.TitleRadiusStyle = CCWin.SkinClass.RoundStyle.All;
             // 
-            // shu_yuedU
+            // shu_yuedu
             // 
-            this.shu_yuedU.Name = "shu_yuedU";
-            this.shu_yuedU.Size = new System.Drawing.Size(124, 22);
-            this.shu_yuedU.Text = "立即阅读";
-            this.shu_yuedU.Click += new System.EventHandler(this.shu_yuedU_Click);
+            this.shu_yuedu.Name = "shu_yuedu";
+            this.shu_yuedu.Size = new System.Drawing.Size(124, 22);
+            this.shu_yuedu.Text = "立即阅读";
+            this.shu_yuedu.Click += new System.EventHandler(this.shu_yuedu_Click);
             // 
             // shu_chamulu
             // 
@@ -1200,7 +1200,7 @@ namespace 开心小说阅读器
         private System.Windows.Forms.ToolStripMenuItem shu_update;
         private System.Windows.Forms.ToolStripMenuItem shu_yichu;
         private System.Windows.Forms.ToolStripMenuItem shu_chamulu;
-        private System.Windows.Forms.ToolStripMenuItem shu_yuedU;
+        private System.Windows.Forms.ToolStripMenuItem shu_yuedu;
         private CCWin.SkinControl.SkinGroupBox skinGroupBox1;
         private CCWin.SkinControl.SkinLabel txt_zhangjie;
         private CCWin.SkinControl.SkinLabel txt_shijian;

@@ -46,13 +46,13 @@ namespace 开心小说阅读器
                     {
                         Event();
                         Typeface();
-                        Updaate();
+                        UpdateBooks();
                         GetXml_Config();
                     }
                     else
                     {
                         Event();                    
-                        Updaate();
+                        UpdateBooks();
                         GetXml_Config();                  
                         cmb_ziti.Enabled = false;
                     }
@@ -73,7 +73,7 @@ namespace 开心小说阅读器
         {
             try
             {
-                string Json = Modify.GetXml("http://update.example/Happy.xml", "Edition");
+                string edition = Modify.GetXml("http://update.example/Happy.xml", "Edition");
                 string text = Modify.GetXml("http://update.example/Happy.xml", "Text");
                 string number = Modify.GetXml("http://update.example/Happy.xml", "Number");
                 if (number == "-1")
@@ -81,10 +81,10 @@ namespace 开心小说阅读器
                     MessageBox.Show(text, "紧急提示");
                     Application.Exit();
                 }
-                if (Json != "V6.0")
+                if (edition != PublicDal.Edition)
                 {
                     this.Visible = false;
-                    MessageBox.Show(text, "发现" + Json + "新版本");
+                    MessageBox.Show(text, "发现" + edition + "新版本");
                     string Download = Modify.GetXml("http://update.example/Happy.xml", "Download");
                     //只用浏览器打开 http/https 下载页，不启动网络上传来的其他目标
                     if (Uri.TryCreate(Download, UriKind.Absolute, out Uri uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
@@ -322,7 +322,6 @@ namespace 开心小说阅读器
                         cmd.Connection = cnn;
                         using (SQLiteDataReader reader = cmd.ExecuteReader())
                         {
-                            StringBuilder sb = new StringBuilder();
                             int I_ci = 0;
                             while (reader.Read())
                             {
@@ -417,13 +416,13 @@ namespace 开心小说阅读器
         /// <param name="e"></param>
         private void shu_update_Click(object sender, EventArgs e)
         {
-            Updaate();
+            UpdateBooks();
         }
 
         /// <summary>
         /// 一键更新
         /// </summary>
-        private void Updaate()
+        private void UpdateBooks()
         {
             new Thread(() =>
             {
@@ -475,7 +474,7 @@ namespace 开心小说阅读器
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void shu_yuedU_Click(object sender, EventArgs e)
+        private void shu_yuedu_Click(object sender, EventArgs e)
         {
             if (lv_shujia.SelectedItems.Count > 0)
             {
@@ -683,8 +682,8 @@ namespace 开心小说阅读器
         {
             if (Shuju.ContainsKey(Convert.ToInt32(lvm_shuju.SelectedItems[0].Text)))
             {
-                string wqeqe = Shuju[Convert.ToInt32(lvm_shuju.SelectedItems[0].Text)];
-                Tdate = wqeqe.Split(new string[] { "|^|" }, StringSplitOptions.RemoveEmptyEntries);
+                string value = Shuju[Convert.ToInt32(lvm_shuju.SelectedItems[0].Text)];
+                Tdate = value.Split(new string[] { "|^|" }, StringSplitOptions.RemoveEmptyEntries);
                 Muluye = Tdate[4];
             }
         }
@@ -864,9 +863,9 @@ namespace 开心小说阅读器
             {
                 case 0x0312:
                     {
-                        int wpram = m.WParam.ToInt32();
+                        int wparam = m.WParam.ToInt32();
 
-                        if (wpram == 100)
+                        if (wparam == 100)
                         {
                             Application.Exit();
                         }
@@ -932,7 +931,7 @@ namespace 开心小说阅读器
             {
                 if (this.Visible)
                 {
-                    Updaate();
+                    UpdateBooks();
                 }
             }
             catch (Exception ee)
