@@ -13,7 +13,7 @@ namespace 开心小说阅读器.BLL
         /// </summary>
         /// <param name="html">网页内容</param>
         /// <returns>纯文本</returns>
-        public static string HmltgL(string html)
+        public static string HtmlToText(string html)
         {
             string text = Regex.Replace(html, "<br\\s*/?>", "\r\n", RegexOptions.IgnoreCase);
             text = Regex.Replace(text, "<[^>]*>", "");
@@ -27,7 +27,7 @@ namespace 开心小说阅读器.BLL
         /// <returns>名称</returns>
         public static string GetName(string name)
         {
-            return HmltgL(name).Trim();
+            return HtmlToText(name).Trim();
         }
 
         /// <summary>

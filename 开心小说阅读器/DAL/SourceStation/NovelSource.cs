@@ -63,7 +63,7 @@ namespace 开心小说阅读器.DAL.SourceStation
                 return null;
             }
         }
-        public static string DecodeHtml(string strHtml) { return PublicClass.HmltgL(strHtml); }
+        public static string DecodeHtml(string strHtml) { return PublicClass.HtmlToText(strHtml); }
 
         /// <summary>
         /// 获得小说简介

@@ -96,7 +96,7 @@ namespace 开心小说阅读器.DAL.SourceStation
         {
             get
             {
-                return PublicClass.HmltgL(zz.GetRegexStr(Html, "<p class=\"intro\">([\\s\\S]*?) </p>"));
+                return PublicClass.HtmlToText(zz.GetRegexStr(Html, "<p class=\"intro\">([\\s\\S]*?) </p>"));
             }
         }
 
@@ -144,7 +144,7 @@ namespace 开心小说阅读器.DAL.SourceStation
             string text = zz.GetRegexStr(content, "</li>([\\s\\S]*?)</ul>");
 
             string[] sArray = text.Split(new string[] { "</li>" }, StringSplitOptions.RemoveEmptyEntries);
-            Dictionary<int, string> nvoel = new Dictionary<int, string>();
+            Dictionary<int, string> novel = new Dictionary<int, string>();
             for (int i = 0; i < sArray.Length- 1; i++)
             {
                 string s2 = zz.GetRegexStr(sArray[i], "<span class=\"s2\">([\\s\\S]*?)</span>");
@@ -156,9 +156,9 @@ namespace 开心小说阅读器.DAL.SourceStation
 
                 string s3= zz.GetRegexStr(sArray[i], "<span class=\"s3\">([\\s\\S]*?)</span>");
                 string newtxt= zz.GetRegexStr(s3, "target=\"_blank\">([\\s\\S]*?)</a>").Trim();
-                nvoel.Add(i + 1, name1 + "|^|" + type + "|^|" + dates + "|^|" + author + "|^|" + URL1 + "|^|" + newtxt);
+                novel.Add(i + 1, name1 + "|^|" + type + "|^|" + dates + "|^|" + author + "|^|" + URL1 + "|^|" + newtxt);
             }
-            return nvoel;
+            return novel;
         }
     }
 }

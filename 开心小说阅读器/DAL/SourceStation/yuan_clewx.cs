@@ -78,7 +78,7 @@ namespace 开心小说阅读器.DAL.SourceStation
         {
             get
             {
-                return PublicClass.HmltgL(zz.GetRegexStr(Html, "<meta property=\"og:description\" content=\"([\\s\\S]*?)\"/>"));
+                return PublicClass.HtmlToText(zz.GetRegexStr(Html, "<meta property=\"og:description\" content=\"([\\s\\S]*?)\"/>"));
             }
         }
 
@@ -90,7 +90,7 @@ namespace 开心小说阅读器.DAL.SourceStation
         {
             get
             {
-                return PublicClass.HmltgL(zz.GetRegexStr(Html, "<meta property=\"og:image\" content=\"([\\s\\S]*?)\"/>"));
+                return PublicClass.HtmlToText(zz.GetRegexStr(Html, "<meta property=\"og:image\" content=\"([\\s\\S]*?)\"/>"));
             }
         }
 
@@ -126,7 +126,7 @@ namespace 开心小说阅读器.DAL.SourceStation
             string text = zz.GetRegexStr(content, "</li>([\\s\\S]*?)</ul>");
 
             string[] sArray = text.Split(new string[] { "</li>" }, StringSplitOptions.RemoveEmptyEntries);
-            Dictionary<int, string> nvoel = new Dictionary<int, string>();
+            Dictionary<int, string> novel = new Dictionary<int, string>();
             for (int i = 0; i < sArray.Length - 1; i++)
             {
                 string s2 = zz.GetRegexStr(sArray[i], "<span class=\"s2\">([\\s\\S]*?)</span>");
@@ -138,9 +138,9 @@ namespace 开心小说阅读器.DAL.SourceStation
 
                 string s3 = zz.GetRegexStr(sArray[i], "<span class=\"s3\">([\\s\\S]*?)</span>");
                 string newtxt = zz.GetRegexStr(s3, "target=\"_blank\">([\\s\\S]*?)</a>").Trim();
-                nvoel.Add(i + 1, name1 + "|^|" + type + "|^|" + dates + "|^|" + author + "|^|" + URL1 + "|^|" + newtxt);
+                novel.Add(i + 1, name1 + "|^|" + type + "|^|" + dates + "|^|" + author + "|^|" + URL1 + "|^|" + newtxt);
             }
-            return nvoel;
+            return novel;
         }
     }
 }

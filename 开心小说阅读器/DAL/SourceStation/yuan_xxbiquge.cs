@@ -13,12 +13,12 @@ namespace 开心小说阅读器.DAL.SourceStation
 
         Regularly zz = new Regularly();
 
-        public yuan_xxbiquge(string UrL)
+        public yuan_xxbiquge(string url)
         {
             try
             {
-                Html = Read.HTTPGain(UrL, null, "GET", "");
-                Url = UrL;
+                Html = Read.HTTPGain(url, null, "GET", "");
+                Url = url;
                 if (Html.Length <= 0 || Html == null) { return; }
             }
             catch
@@ -61,18 +61,17 @@ namespace 开心小说阅读器.DAL.SourceStation
             }
         }
 
-        public string Details { get { return BLL.PublicClass.HmltgL(zz.GetRegexStr(Html, "<meta property=\"og:description\" content=\"([\\s\\S]*?)\"/>")); } }
+        public string Details { get { return BLL.PublicClass.HtmlToText(zz.GetRegexStr(Html, "<meta property=\"og:description\" content=\"([\\s\\S]*?)\"/>")); } }
 
-        public string Cover { get { return BLL.PublicClass.HmltgL(zz.GetRegexStr(Html, "<meta property=\"og:image\" content=\"([\\s\\S]*?)\"/>")); } }
+        public string Cover { get { return BLL.PublicClass.HtmlToText(zz.GetRegexStr(Html, "<meta property=\"og:image\" content=\"([\\s\\S]*?)\"/>")); } }
 
-        public string Author { get { return BLL.PublicClass.HmltgL(zz.GetRegexStr(Html, "<meta property=\"og:novel:author\" content=\"([\\s\\S]*?)\"/>")); } }
+        public string Author { get { return BLL.PublicClass.HtmlToText(zz.GetRegexStr(Html, "<meta property=\"og:novel:author\" content=\"([\\s\\S]*?)\"/>")); } }
 
         public string Content(string URL)
         {
-            string HtmlAddress = string.Empty;
-            HtmlAddress = zz.GetRegexStr(Read.HTTPGain(URL, null, "GET", "")
+            string content = zz.GetRegexStr(Read.HTTPGain(URL, null, "GET", "")
                                       , "<div id=\"content\">([\\s\\S]*?)</div>");
-            return BLL.PublicClass.HmltgL(HtmlAddress);
+            return BLL.PublicClass.HtmlToText(content);
 
         }
 
