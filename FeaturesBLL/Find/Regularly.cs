@@ -8,11 +8,11 @@ namespace FeaturesBLL.Find
         public string GetRegexStr(string reString, string regexCode)
         {
             Regex reg = new Regex(regexCode);
-            MatchCollection maths = reg.Matches(reString); 
+            MatchCollection matches = reg.Matches(reString); 
             string Arr = string.Empty;
-            for (int i = 0; i < maths.Count; i++)
+            for (int i = 0; i < matches.Count; i++)
             {
-                GroupCollection groups = maths[i].Groups;
+                GroupCollection groups = matches[i].Groups;
                 for (int j = 0; j < groups.Count; j++)
                 {
                     Arr = groups[j].Value;
@@ -26,10 +26,10 @@ namespace FeaturesBLL.Find
         {
             Regex reg = new Regex(regexCode);
             List<string> Arrs = new List<string>();
-            MatchCollection maths = reg.Matches(reString);
-            for (int i = 0; i < maths.Count; i++)
+            MatchCollection matches = reg.Matches(reString);
+            for (int i = 0; i < matches.Count; i++)
             {
-                GroupCollection groups = maths[i].Groups;
+                GroupCollection groups = matches[i].Groups;
                 Arrs.Add(groups[1].Value);
             }
             return Arrs;

@@ -37,10 +37,10 @@ namespace FeaturesBLL.HTTP
                     sm= new GZipStream(sm, CompressionMode.Decompress);
                 }
                 StreamReader srd = new StreamReader(sm, encoding);
-                string reuslt = srd.ReadToEnd();
+                string result = srd.ReadToEnd();
                 srd.Close();
                 sm.Close();
-                return reuslt;
+                return result;
             }
             catch (Exception ex)
             {
