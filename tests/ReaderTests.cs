@@ -56,6 +56,8 @@ namespace Tests
             Assert.StartsWith("\u00a0\u00a0\u00a0\u00a0" + text, content);
             Assert.Contains("\r\n", content);
             Assert.DoesNotContain("<", content);
+            //书页读不到时报出错误，不当作一本空书
+            Assert.Throws<WebException>(() => new NovelSource(url + "missing/").Title);
         }
 
         [Fact]
@@ -110,6 +112,9 @@ namespace Tests
                     liechu = Gongju.Dengdai(() => lvm.Items.Count == 1 && lvm.Items[0].SubItems[1].Text == "星海拾贝" && Gongju.Ziduan<Button>(form, "btn_sousuo").Enabled);
                 }));
                 Assert.True(liechu);
+                //没有选中搜索结果时，右键菜单的立即阅读不打开上一本书
+                Gongju.Diaoyong(form, "S_lijiyuedu_Click", null, null);
+                Assert.Empty(Application.OpenForms.OfType<阅读页>());
                 Assert.Equal(new[] { "1", "星海拾贝", "林舟", "2026-10-08", "完本" }, lvm.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
                 lvm.Items[0].Selected = true;
                 Gongju.Diaoyong(form, "lvm_shuju_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));

@@ -428,17 +428,21 @@ namespace 开心小说阅读器
             {
                 try
                 {
-                    for (int i = 0; i < lv_shujia.Items.Count; i++)
+                    //书架列表可能正被另一个线程清空重填：读列表时和 Bookshelf 用同一把锁
+                    lock (lv_shujia)
                     {
-                        ListViewItem item = lv_shujia.Items[i];
-                        int count = Convert.ToInt32(db.ExecuteScalar("select txt_count from Book where title='" + EscapeSql(item.SubItems[1].Text) + "' ", "txt_count"));
-                        string catalog = db.ExecuteScalar("select catalog from Book where title='" + EscapeSql(item.SubItems[1].Text) + "' ", "catalog").ToString();
-                        SourceStation.NovelSource mulu = new SourceStation.NovelSource(catalog);
-                        if (count != mulu.Count)
+                        for (int i = 0; i < lv_shujia.Items.Count; i++)
                         {
-                            db.ExecuteNonQuery("update Book set txt_count='" +
-                                     mulu.Count.ToString() + "' ,txt_time='" + EscapeSql(mulu.Time) + "' where title='" +
-                                     EscapeSql(item.SubItems[1].Text) + "'");
+                            ListViewItem item = lv_shujia.Items[i];
+                            int count = Convert.ToInt32(db.ExecuteScalar("select txt_count from Book where title='" + EscapeSql(item.SubItems[1].Text) + "' ", "txt_count"));
+                            string catalog = db.ExecuteScalar("select catalog from Book where title='" + EscapeSql(item.SubItems[1].Text) + "' ", "catalog").ToString();
+                            SourceStation.NovelSource mulu = new SourceStation.NovelSource(catalog);
+                            if (count != mulu.Count)
+                            {
+                                db.ExecuteNonQuery("update Book set txt_count='" +
+                                         mulu.Count.ToString() + "' ,txt_time='" + EscapeSql(mulu.Time) + "' where title='" +
+                                         EscapeSql(item.SubItems[1].Text) + "'");
+                            }
                         }
                     }
                     Bookshelf();
@@ -751,7 +755,7 @@ namespace 开心小说阅读器
         /// <param name="e"></param>
         private void S_chakanmulu_Click(object sender, EventArgs e)
         {
-            if (lvm_shuju.SelectedItems.Count < 0) return;
+            if (lvm_shuju.SelectedItems.Count <= 0) return;
             if (Muluye != String.Empty || Muluye != "")
             {
                 name_xiaoshuo xiaoshuo = new name_xiaoshuo();
@@ -768,7 +772,7 @@ namespace 开心小说阅读器
         /// <param name="e"></param>
         private void S_lijiyuedu_Click(object sender, EventArgs e)
         {
-            if (lvm_shuju.SelectedItems.Count < 0) return;
+            if (lvm_shuju.SelectedItems.Count <= 0) return;
             this.Visible = false;
             阅读页 yuedu = new 阅读页();
             yuedu.URL = Muluye;

@@ -15,15 +15,9 @@ namespace 开心小说阅读器.DAL.SourceStation
 
         public yuan_xxbiquge(string url)
         {
-            try
-            {
-                Html = Read.HTTPGain(url, null, "GET", "");
-                Url = url;
-                if (Html.Length <= 0 || Html == null) { return; }
-            }
-            catch
-            {
-            }
+            Html = Read.HTTPGain(url, null, "GET", "");
+            Url = url;
+            if (Html.Length <= 0 || Html == null) { return; }
         }
 
         public int Count { get { return Catalog.Count(); } }
@@ -114,10 +108,11 @@ namespace 开心小说阅读器.DAL.SourceStation
             {
                 string URL = BLL.PublicClass.GetUrl(zz.GetRegexStr(List[i], "<a cpos=\"title\" href=\"([\\s\\S]*?)\" title=\""));
                 if (URL.Length <= 0) { continue; }
-                yuan_xxbiquge tps = new yuan_xxbiquge(URL);
+                //书页没读到或没有更新时间：跳过这一本，不中断整个搜索
+                yuan_xxbiquge tps;
+                try { tps = new yuan_xxbiquge(URL); } catch { continue; }
                 string Name = BLL.PublicClass.GetName(zz.GetRegexStr(List[i], "title=\"([\\s\\S]*?)\"")).Trim();
                 string Author = tps.Author;
-                //书页没读到或没有更新时间：跳过这一本，不中断整个搜索
                 string Time;
                 try { Time = tps.Time; } catch { continue; }
                 string State = tps.State;
