@@ -66,10 +66,22 @@ namespace Tests
         }
 
         [Fact]
-        public void 网页_Post提交表单_失败时返回错误信息()
+        public void 网页_Post提交表单_请求头不带头名_失败时报错()
         {
             Assert.Contains("title=\"神墓\"", new Post().SubmitData("https://www.xxbiquge.com/search.php", "keyword=神墓", "https://www.xxbiquge.com/", null));
-            Assert.Contains("404", new Post().SubmitData("https://www.xxbiquge.com/none.php", "keyword=神墓", "", null));
+            Assert.Throws<WebException>(() => new Post().SubmitData("https://www.xxbiquge.com/none.php", "keyword=神墓", "", null));
+            using (HttpListener fuwu = new HttpListener())
+            {
+                fuwu.Prefixes.Add("http://127.0.0.1:8119/");
+                fuwu.Start();
+                HttpListenerContext qingqiu = null;
+                System.Threading.Thread huida = new System.Threading.Thread(() => { qingqiu = fuwu.GetContext(); qingqiu.Response.Close(); });
+                huida.Start();
+                new Post().SubmitData("http://127.0.0.1:8119/", "keyword=神墓", "", null);
+                huida.Join();
+                Assert.StartsWith("text/html", qingqiu.Request.Headers["Accept"]);
+                Assert.StartsWith("Mozilla/5.0", qingqiu.Request.UserAgent);
+            }
         }
 
         [Fact]
@@ -92,6 +104,8 @@ namespace Tests
             Assert.Equal("3", db.DBselect(con, sql, "章节", false, "INT"));
             Assert.Equal("&3&7", db.DBselect(con, sql, "章节", true, "INT"));
             Assert.Equal("12.50", db.DBselect(con, sql, "价格", false, "DECIMAL"));
+            Assert.Equal("&12.50&8.05", db.DBselect(con, sql, "价格", true, "DECIMAL"));
+            Assert.Equal("", db.DBselect(con, sql + " WHERE 章节 > 10", "名称", false, "STRING"));
             Assert.True(db.JudgmentTable(con, "测试书籍"));
             Assert.False(db.JudgmentTable(con, "没有这张表"));
             Assert.Throws<SqlException>(() => db.SqlRun(con, "SELEC 1"));
@@ -130,7 +144,7 @@ namespace Tests
                 Assert.False(Gongju.Ziduan<Timer>(dm, "timer").Enabled);
                 Assert.Equal(new[] { "开心小说" }, dm.Controls.Cast<Label>().Select(l => l.Text).Distinct());
                 Assert.Equal(new[] { zhong }, dm.Controls.Cast<Label>().Where(l => l.Visible));
-                Assert.Equal(dm.Width / 2 - zhong.Width, zhong.Location.X);
+                Assert.Equal(new Point(dm.Width / 2 - zhong.Width / 2, dm.Height / 2 - zhong.Height / 2), zhong.Location);
             }
             using (Barrage dm = new Barrage())
             {

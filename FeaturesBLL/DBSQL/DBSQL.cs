@@ -34,7 +34,7 @@ namespace FeaturesBLL
                                     }
                                     else if (genre == "DECIMAL")
                                     {
-                                        dstr = dbrd.GetDecimal(dbrd.GetOrdinal(name)).ToString();
+                                        dstr += "&" + dbrd.GetDecimal(dbrd.GetOrdinal(name)).ToString();
                                     }
                                 }
                                 if (genre == "STRING")
@@ -48,7 +48,7 @@ namespace FeaturesBLL
                             }
                             else
                             {
-                                dbrd.Read();
+                                if (!dbrd.Read()) { return string.Empty; }
                                 if (genre == "STRING")
                                 {
                                     str = dbrd.GetString(dbrd.GetOrdinal(name));

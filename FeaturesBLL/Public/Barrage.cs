@@ -179,13 +179,13 @@ namespace FeaturesBLL.Public
             this.Location = new Point(0, 0);
             if (_zhi == 0)
             {
-                txt_Barrage9.Location = new Point(this.Width / 2 - txt_Barrage9.Width, 15);
+                txt_Barrage9.Location = new Point(this.Width / 2 - txt_Barrage9.Width / 2, 15);
 
             }
             if (_zhi == 1)
             {
 
-                txt_Barrage9.Location = new Point(this.Width / 2 - txt_Barrage9.Width, this.Height / 2 - txt_Barrage9.Height);
+                txt_Barrage9.Location = new Point(this.Width / 2 - txt_Barrage9.Width / 2, this.Height / 2 - txt_Barrage9.Height / 2);
 
             }
         }

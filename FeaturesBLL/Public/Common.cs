@@ -23,18 +23,20 @@ namespace FeaturesBLL.Public
                 //判断是否能链接到网络
                 if (InternetGetConnectedState(out conn, 0))
                 {
-                    Ping lvarPingSev = new Ping();
-                    PingOptions lvarPingOptions = new PingOptions();
-                    lvarPingOptions.DontFragment = true;
-                    string lvarPingData = string.Empty;
-                    byte[] lvarBuffer = Encoding.ASCII.GetBytes(lvarPingData);
-                    int lvarTimeout = 1200;
-                    PingReply lvarReply = lvarPingSev.Send(IPAddress.Parse(System.Configuration.ConfigurationManager.AppSettings["PingAddress"] ?? "123.125.114.144"), lvarTimeout, lvarBuffer, lvarPingOptions);
-                    if (lvarReply.Status == IPStatus.Success)
+                    using (Ping lvarPingSev = new Ping())
                     {
-                        return true;
+                        PingOptions lvarPingOptions = new PingOptions();
+                        lvarPingOptions.DontFragment = true;
+                        string lvarPingData = string.Empty;
+                        byte[] lvarBuffer = Encoding.ASCII.GetBytes(lvarPingData);
+                        int lvarTimeout = 1200;
+                        PingReply lvarReply = lvarPingSev.Send(IPAddress.Parse(System.Configuration.ConfigurationManager.AppSettings["PingAddress"] ?? "123.125.114.144"), lvarTimeout, lvarBuffer, lvarPingOptions);
+                        if (lvarReply.Status == IPStatus.Success)
+                        {
+                            return true;
+                        }
+                        return false;
                     }
-                    return false;
                 }
                 return false;
             }
